@@ -9,7 +9,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal float dueTime = float.PositiveInfinity;
-        internal bool destroyed;
         bool activeSelf = true;
 
         /// <summary>
@@ -63,12 +62,10 @@ namespace UnityEngine
 
         internal void Kill()
         {
-            if (destroyed)
+            if (!Engine.objects.Remove(this))
             {
                 return;
             }
-            destroyed = true;
-            Engine.objects.Remove(this);
             foreach (var behaviour in components.OfType<MonoBehaviour>().Where(b => b.awoken))
             {
                 behaviour.Call("OnDestroy");
