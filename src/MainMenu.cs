@@ -40,9 +40,9 @@ public class MainMenu : MonoBehaviour
     }
 
     /// <summary>
-    /// Every threshold block runs in turn. With a high score of 200 and car 1, the 50 and 155
-    /// blocks load the scene and the four higher blocks play Locked. LoadScene takes effect on the
-    /// next frame.
+    /// Every threshold block runs in turn: it loads the scene for the cars it unlocks, and the
+    /// block of the chosen car's own threshold plays Locked while the high score is below it.
+    /// LoadScene takes effect on the next frame.
     /// </summary>
     public void PlayGame()
     {
@@ -57,10 +57,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 1)
         {
             Locked.Play();
         }
@@ -71,10 +69,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 2)
         {
             Locked.Play();
         }
@@ -85,10 +81,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 3)
         {
             Locked.Play();
         }
@@ -99,10 +93,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 4)
         {
             Locked.Play();
         }
@@ -113,10 +105,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 5)
         {
             Locked.Play();
         }
@@ -126,10 +116,8 @@ public class MainMenu : MonoBehaviour
             {
                 SceneManager.LoadScene(LevelName);
             }
-            else
-                Locked.Play();
         }
-        else
+        else if (CarNo == 6)
         {
             Locked.Play();
         }
