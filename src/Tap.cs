@@ -16,7 +16,10 @@ public class Tap : MonoBehaviour
         {
             // if touch is detected, the time is set running
             Time.timeScale = 1.75f;
-            Destroy(tint.gameObject);
+            if (tint != null) // a later tap finds the tint already destroyed
+            {
+                Destroy(tint.gameObject);
+            }
         }
     }
 }
