@@ -64,9 +64,9 @@ public class ObstacleSpawn : MonoBehaviour
         if(wallBottomTimer <= 0)
         {
             // Bottom walls share SpawnPoint1 with one road line, and top walls share SpawnPoint2.
-            var newLine = Instantiate(BottomWall, SpawnPoint1.position, SpawnPointRot.rotation);
+            var newWall = Instantiate(BottomWall, SpawnPoint1.position, SpawnPointRot.rotation);
             wallBottomTimer = 1;
-            Destroy(newLine, 7);
+            Destroy(newWall, 7);
         }
 
         wallTopTimer -= Time.deltaTime;
