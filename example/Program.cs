@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public static class Program
 {
-    const float FrameTime = 1 / 60f;
+    public const float FrameTime = 1 / 60f;
 
     public static void Main()
     {

@@ -47,7 +47,7 @@ public class GameTests : IDisposable
         PlayerPrefs.Open(prefsFile);
         Scenes.Register();
         Engine.Open(scene);
-        Engine.Frame(1 / 60f);
+        Engine.Frame(Program.FrameTime);
     }
 
     static void Run(params string[] commands)
